@@ -36,9 +36,9 @@ namespace Quarovan.PipingDoorlatendheidRekentool.app.Converters
         {
             double d = double.NaN;
 
-            // NumberStyles.Any with the current culture accepts separators, signs and exponents as
-            // the user's locale writes them.
-            if (double.TryParse((string) value, NumberStyles.Any, CultureInfo.CurrentCulture, out d))
+            // NumberStyles.Float with the current culture accepts the decimal separator, signs and
+            // exponents as the user's locale writes them, but no group separator.
+            if (double.TryParse((string) value, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
             {
                 return d;
             }
