@@ -13,7 +13,7 @@ namespace Quarovan.PipingDoorlatendheidRekentool.app.UserControls
         /// <summary>
         /// The parameter property
         /// </summary>
-        public static readonly DependencyProperty parameterProperty =
+        public static readonly DependencyProperty PptUiParameterProperty =
             DependencyProperty.Register("PptUiParameter", typeof(PptUiParameter), typeof(PptParameterControl), new PropertyMetadata(null));
 
         /// <summary>
@@ -23,8 +23,8 @@ namespace Quarovan.PipingDoorlatendheidRekentool.app.UserControls
         {
             // The registered name "PptUiParameter" must stay equal to this property name for XAML
             // bindings to resolve.
-            get => (PptUiParameter) GetValue(parameterProperty);
-            set => SetValue(parameterProperty, value);
+            get => (PptUiParameter) GetValue(PptUiParameterProperty);
+            set => SetValue(PptUiParameterProperty, value);
         }
 
         /// <summary>
