@@ -193,10 +193,10 @@ namespace Quarovan.PipingDoorlatendheidRekentool.app
         /// <summary>
         /// Sets the parameter to micro meter. Particle diameter (d70) and the absolute permeability of soil
         /// </summary>
-        /// <param name="modelParmParameter">The parameter to be modified.</param>
-        private PptUiParameter SetParamToMicroMeter(PptUiParameter modelParmParameter)
+        /// <param name="modelParameter">The parameter to be modified.</param>
+        private PptUiParameter SetParamToMicroMeter(PptUiParameter modelParameter)
         {
-            var newParameter = new PptUiParameter(modelParmParameter);
+            var newParameter = new PptUiParameter(modelParameter);
 
             // Bounds scale by the same factor as the value, so a range of 0.00006 to 0.0005 m
             // becomes 60 to 500 µm.
