@@ -286,7 +286,7 @@ namespace Quarovan.PipingDoorlatendheidRekentool.app
             System.Windows.Clipboard.Clear();
             // An empty list gives an empty string, so only the header line and a trailing newline
             // are copied.
-            var textToCopy = string.Join(Environment.NewLine, list.ToList().Select(el => el.ToString()).ToList());
+            var textToCopy = string.Join(Environment.NewLine, list.Select(el => el.ToString()));
             if (header != null)
             {
                 textToCopy = string.Join(Environment.NewLine, header, textToCopy);

@@ -34,11 +34,9 @@ namespace Quarovan.PipingDoorlatendheidRekentool.app.Converters
         /// <inheritdoc />
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            double d = double.NaN;
-
             // NumberStyles.Float with the current culture accepts the decimal separator, signs and
             // exponents as the user's locale writes them, but no group separator.
-            if (double.TryParse((string) value, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
+            if (double.TryParse((string) value, NumberStyles.Float, CultureInfo.CurrentCulture, out var d))
             {
                 return d;
             }
